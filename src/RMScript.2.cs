@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 public partial class RMScript : RandomMap
@@ -11,6 +12,60 @@ public partial class RMScript : RandomMap
     /// the list of animal collectives per region, used for the terrain picker
     /// </summary>
     public Dictionary<TerrainPickerRegionType, AnimalCollective> animalList = new Dictionary<TerrainPickerRegionType, AnimalCollective>();
+
+    /// <summary>
+    /// The picked terrain and its region's animals, set by GetTerrain
+    /// </summary>
+    private string waterType;
+    private string baseMix;
+    private string forestType;
+    private string stragglerTreeType;
+    private TerrainPickerRegionType region;
+    private string huntableType;
+    private string predatorType;
+    private string dangerousType;
+    private int suggestedPredatorNum;
+    private int suggestedDangerousTypeNum;
+
+    public RMScript()
+    {
+        terrainList["Greek Coast"] = new TerrainData
+        {
+            waterType = "Coastal Sea",
+            baseMix = "Coastal Grass",
+            forestType = "Olive Forest",
+            stragglerTreeType = "Olive Tree",
+            region = TerrainPickerRegionType.Mediterranean
+        };
+        animalList[TerrainPickerRegionType.Mediterranean] = new AnimalCollective
+        {
+            huntableType = "Deer",
+            predatorType = "Wolf",
+            dangerousType = "Boar",
+            suggestedPredatorNum = 3,
+            suggestedDangerousTypeNum = 2
+        };
+    }
+
+    /// <summary>
+    /// Sets the fields above from the named terrain and its region's animals
+    /// </summary>
+    private void GetTerrain(string strTerrainName)
+    {
+        TerrainData terrain = terrainList[strTerrainName];
+        waterType = terrain.waterType;
+        baseMix = terrain.baseMix;
+        forestType = terrain.forestType;
+        stragglerTreeType = terrain.stragglerTreeType;
+        region = terrain.region;
+
+        AnimalCollective animals = animalList[region];
+        huntableType = animals.huntableType;
+        predatorType = animals.predatorType;
+        dangerousType = animals.dangerousType;
+        suggestedPredatorNum = animals.suggestedPredatorNum;
+        suggestedDangerousTypeNum = animals.suggestedDangerousTypeNum;
+    }
 
     Class playerGroupingClass = new Class("player Grouping");
 
@@ -74,6 +129,29 @@ public partial class RMScript : RandomMap
     private readonly string _gtPlayerTier = "GT_PlayerTier";
     private readonly int _gtStartingPlayerLevel = 20;
 
+    /// <summary>
+    /// 0 at the starting level, one more every _gtLevelsPerTier levels: a step of the nugget tables.
+    /// </summary>
+    private int m_PlayerTier = 0;
+
+    /// <summary>
+    /// Works out the player's tier from the variable "playerLevel", held within the starting and
+    /// maximum levels.
+    /// </summary>
+    private void UtilsGT_PreInit()
+    {
+        int playerLevel = Math.Clamp(VariableGet("playerLevel", _gtStartingPlayerLevel), _gtStartingPlayerLevel, _gtMaxPlayerLevel);
+        m_PlayerTier = (playerLevel - _gtStartingPlayerLevel) / _gtLevelsPerTier;
+    }
+
+    /// <summary>
+    /// Hands the player's tier to the quest code.
+    /// </summary>
+    private void UtilsGT_Init()
+    {
+        TriggerEffect_QuestVarSet(_gtPlayerTier, m_PlayerTier);
+    }
+
 
     private string m_DefaultTerrain = "Greek Coast";
     private string m_MapSize = "Standard";
@@ -88,4 +166,9 @@ public partial class RMScript : RandomMap
     private int m_MapSizeMultiplier = 2;
     private int m_MapSizeMultiplierS = 1;
     private int m_MapSizeMultiplierL = 4;
+
+    /// <summary>
+    /// Forest patches that failed to build in a row
+    /// </summary>
+    private int m_FailCount = 0;
 }
