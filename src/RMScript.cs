@@ -522,8 +522,8 @@ public partial class RMScript : RandomMap
 			Area hill = new Area("hill" + i);
 			
 			// Variable sized hill
-			int hillX = RandomMap.RandInt(100,400);
-			float hillFraction = RandomMap.AreaTilesToFraction(hillX);
+			int hillTiles = RandomMap.RandInt(100,400);
+			float hillFraction = RandomMap.AreaTilesToFraction(hillTiles);
 			hill.SetSize(hillFraction, hillFraction);
 
 			hill.SetCoherence(RandomMap.RandFloat(0.7f, 0.9f));
@@ -536,7 +536,7 @@ public partial class RMScript : RandomMap
 			// The height ceiling grows linearly with hill size. A 100-tile hill gets a ceiling of
 			// 2.0, a 250-tile hill 3.0 and a 400-tile hill 4.0. The random height is then drawn
 			// between 2.0 and that ceiling, so the smallest hills are always exactly 2.0 high.
-			float baseHeightMax = 2.0f + 2.0f * (hillX - 100) / 300;
+			float baseHeightMax = 2.0f + 2.0f * (hillTiles - 100) / 300;
 			float baseHeight = RandomMap.RandFloat(2.0f, baseHeightMax);
 			hill.SetBaseHeight(baseHeight);
 
@@ -644,7 +644,7 @@ public partial class RMScript : RandomMap
 
 		// The loop counter starts at 1, so this places 6 * m_MapSizeMultiplier - 1 hunting areas.
 		// A multiplier of 1 gives 5.
-		for (int dense = 1; dense < 6 * m_MapSizeMultiplier; dense++)
+		for (int i = 1; i < 6 * m_MapSizeMultiplier; i++)
 		{
 			GenericHuntingArea huntingArea = new GenericHuntingArea(region, huntableType, huntSize);
 
