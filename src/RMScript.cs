@@ -662,11 +662,10 @@ public partial class RMScript : RandomMap
 		RandomMap.SetStatusText("", 0.83f);
 
 		//Quest Animals that can turn on player - guards outside the player area
-		int predatorNum = -1;
 		ObjectDef wolves = new ObjectDef("predator");
 		// The pack size is drawn once, between 1 and suggestedPredatorNum, and used for every
 		// pack. The number of packs placed is 2 * m_MapSizeMultiplier.
-		predatorNum = RandomMap.RandInt(1, suggestedPredatorNum);
+		int predatorNum = RandomMap.RandInt(1, suggestedPredatorNum);
 		wolves.AddItem(predatorType, predatorNum, 4.0f );
 		wolves.SetMinDistance(0);
 		wolves.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
@@ -704,11 +703,10 @@ public partial class RMScript : RandomMap
 		RandomMap.SetStatusText("", 0.89f);
 
 		//Berries
-		int clumpsOfBerries = -1;
 		ObjectDef berries = new ObjectDef("BerryBush" );
 		// Each clump holds four bushes spread within 3. A multiplier of 2 gives 8 clumps, 32
 		// bushes.
-		clumpsOfBerries = 4 * m_MapSizeMultiplier;
+		int clumpsOfBerries = 4 * m_MapSizeMultiplier;
 		berries.AddItem("BerryBush", 4, 3.0f );
 		berries.SetMinDistance(0);
 		berries.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));
